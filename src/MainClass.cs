@@ -30,7 +30,7 @@ partial class MainClass
     rm = new System.Resources.ResourceManager("ramentimer", typeof(MainClass).Assembly);
     // The handler is attached before the loads below, since loading these assemblies can request
     // their own dependencies.
-    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Resolve);
+    AppDomain.CurrentDomain.AssemblyResolve += Resolve;
     var assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject("utopiatHost"));
     list[assembly.FullName] = assembly;
     assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject("utopiatControl"));
@@ -43,8 +43,7 @@ partial class MainClass
   public static void Main(string[] args)
   { System.Windows.Forms.Application.EnableVisualStyles();
     System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-    var mainClass = new MainClass();
-    mainClass.RunCode(args);
+    new MainClass().RunCode(args);
   }
 
 }
