@@ -5,15 +5,15 @@ partial class MainClass
   /// <summary>
   /// Keys are full assembly names, matching what AssemblyResolve asks for.
   /// </summary>
-  private static System.Collections.Generic.Dictionary<string, System.Reflection.Assembly> list;
+  private static System.Collections.Generic.Dictionary<string, System.Reflection.Assembly> assemblies;
   private static System.Resources.ResourceManager rm;
 
   private static System.Reflection.Assembly Resolve(object sender, ResolveEventArgs args)
   { var name = args.Name;
-    if (!list.ContainsKey(name))
+    if (!assemblies.ContainsKey(name))
     { try
       { var assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject(name));
-        list[assembly.FullName] = assembly;
+        assemblies[assembly.FullName] = assembly;
       }
       catch
       {
@@ -22,21 +22,21 @@ partial class MainClass
     System.Reflection.Assembly found;
     // Returns null when no resource matches, letting the runtime's normal load failure surface
     // instead of returning a wrong assembly.
-    return list.TryGetValue(name, out found) ? found : null;
+    return assemblies.TryGetValue(name, out found) ? found : null;
   }
 
   static MainClass()
-  { list = new System.Collections.Generic.Dictionary<string, System.Reflection.Assembly>();
+  { assemblies = new System.Collections.Generic.Dictionary<string, System.Reflection.Assembly>();
     rm = new System.Resources.ResourceManager("ramentimer", typeof(MainClass).Assembly);
     // The handler is attached before the loads below, since loading these assemblies can request
     // their own dependencies.
     AppDomain.CurrentDomain.AssemblyResolve += Resolve;
     var assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject("utopiatHost"));
-    list[assembly.FullName] = assembly;
+    assemblies[assembly.FullName] = assembly;
     assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject("utopiatControl"));
-    list[assembly.FullName] = assembly;
+    assemblies[assembly.FullName] = assembly;
     assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject("ProduireCore"));
-    list[assembly.FullName] = assembly;
+    assemblies[assembly.FullName] = assembly;
   }
 
   [STAThread]
